@@ -27,7 +27,7 @@ public class Form1Tests
     {
         var page = ShownPage("ImageReport.flxr", "Sample.jpg");
         Assert.Equal(new Bitmap(Project + "Sample.jpg").GetPixel(0, 0), page.GetPixel(100, 100));
-        Assert.Equal(Color.White.ToArgb(), page.GetPixel(99, 99).ToArgb());
+        Assert.Equal(Color.White.ToArgb(), page.GetPixel(99, 100).ToArgb());
     }
 
     [Fact]
