@@ -1,4 +1,3 @@
-using C1.Win.C1Document;
 using C1.Win.FlexReport;
 using System.Windows.Forms;
 
@@ -43,7 +42,7 @@ namespace FlexViewerPrint
             report2.Sections.Detail.Visible = true;
 
 
-            for (int i = 0; i <= ((C1DocumentSource)report).PageCount - 1; i++)
+            for (int i = 0; i <= report.PageCount - 1; i++)
             {
                 ImageField imageField = new ImageField();
                 SubSection subsection = report2.Sections.Detail.SubSections.Add();
