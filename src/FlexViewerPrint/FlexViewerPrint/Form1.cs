@@ -12,8 +12,6 @@ namespace FlexViewerPrint
         {
             InitializeComponent();
 
-            field1 = new ImageField();
-
             // create empty report
             this.report = new C1FlexReport();
 
